@@ -1,0 +1,1 @@
+<%@ Application Inherits="HierarchyTest.MvcApplication" Language="C#" %>
