@@ -9,7 +9,7 @@ chmod 755 "$run"
 sed -e "s|@PORT@|$port|g" -e "s|@RUN@|$run|g" "$here/nginx.conf" > "$run/nginx.conf"
 (umask 0; exec fastcgi-mono-server4 /applications=/:"$here/src/HierarchyTest" /socket=unix:"$run/fastcgi.socket") &
 servers=$!
-trap 'kill $servers; rm -rf "$run"' EXIT
+trap 'kill $servers; wait; rm -rf "$run"' EXIT
 trap 'exit 0' INT TERM
 nginx -c "$run/nginx.conf" -g 'daemon off;' &
 servers="$servers $!"
